@@ -1,0 +1,23 @@
+using System;
+
+namespace AgeIncrementer
+{
+    class AgeIncrementer
+    {
+        static void Main()
+        {
+            Console.Write("Enter your age: ");
+            string age = Console.ReadLine();
+            // int.Parse throws on non-numeric, empty or out-of-range input; null input from closed
+            // stdin also throws.
+            int ageint = int.Parse(age);
+            string perdiction = "Your age next year will be {0}";
+            int ageincrease = ageint + 1;
+            ageint = ageincrease;
+            Console.WriteLine(perdiction, ageincrease);
+            // Keeps the console window open until a key is pressed.
+            Console.ReadKey();
+        }
+
+    }
+}

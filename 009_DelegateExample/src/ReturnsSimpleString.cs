@@ -1,0 +1,5 @@
+namespace DelegateExample
+{
+    // No arguments and returns a string ----
+    internal delegate string ReturnsSimpleString();
+}
