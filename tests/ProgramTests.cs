@@ -129,6 +129,13 @@ namespace Tests
         }
 
         [Fact]
+        public void ValidInputStopsAtTheEndOfInput()
+        {
+            Assert.Equal("Enter an integer value. Invalid input\nPlease re-enter an integer value. ",
+                Run("ValidInput", new EndsOnce("abc\n")).Out);
+        }
+
+        [Fact]
         public void ProgrammingMessagePrintsTwoLines()
         {
             Assert.Equal("Programming can be\nFUN!\n", Run("ProgrammingMessage").Out);
@@ -145,10 +152,15 @@ namespace Tests
         // Runs the program's Main with the given typed input and returns what it printed.
         static (string Out, string Error) Run(string program, string input = "")
         {
+            return Run(program, new StringReader(input));
+        }
+
+        static (string Out, string Error) Run(string program, TextReader input)
+        {
             var main = Assembly.Load(program).EntryPoint;
             var output = new StringWriter();
             var error = new StringWriter();
-            Console.SetIn(new StringReader(input));
+            Console.SetIn(input);
             Console.SetOut(output);
             Console.SetError(error);
             main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { new string[0] });
@@ -201,6 +213,25 @@ namespace Tests
                 }
             }
             throw new TimeoutException("no message box was shown");
+        }
+
+        // Gives its lines, then the end of input once; a program that reads on past that end gets 0.
+        class EndsOnce : StringReader
+        {
+            bool ended;
+
+            public EndsOnce(string lines) : base(lines)
+            {
+            }
+
+            public override string ReadLine()
+            {
+                var line = base.ReadLine();
+                if (line == null && ended)
+                    return "0";
+                ended = line == null;
+                return line;
+            }
         }
     }
 }
