@@ -4,14 +4,11 @@ namespace ForLoop {
 
 internal class ForLoop {
   private static void Main() {
-    int cuadrado = 0;
-    int tmp;
     // Counter runs 0 through 10 inclusive, so 11 rows print.
-    for (; cuadrado < 11; cuadrado = tmp + 1) {
+    for (int cuadrado = 0; cuadrado < 11; cuadrado++) {
       // Math.Pow returns double; width 5 right-aligns each column, e.g. 1000.
       Console.WriteLine("{0,5}\t{1,5}\t{2,5}", cuadrado, Math.Pow(cuadrado,
           2), Math.Pow(cuadrado, 3));
-      tmp = cuadrado;
     }
 
     Console.ReadKey();
