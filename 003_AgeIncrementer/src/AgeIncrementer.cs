@@ -12,9 +12,7 @@ namespace AgeIncrementer
             // stdin also throws.
             int ageint = int.Parse(age);
             string perdiction = "Your age next year will be {0}";
-            int ageincrease = ageint + 1;
-            ageint = ageincrease;
-            Console.WriteLine(perdiction, ageincrease);
+            Console.WriteLine(perdiction, ageint + 1);
             // Keeps the console window open until a key is pressed.
             Console.ReadKey();
         }
