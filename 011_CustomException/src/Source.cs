@@ -35,8 +35,7 @@ namespace CustomException
             // gives Infinity, and 1.0 / 1e-9 gives 1e9.
             if (Math.Abs(value2) < .0000001)
             {
-                var exc = new FloatingPtDivisionException("Exception type: Floating-point division by zero");
-                throw exc;
+                throw new FloatingPtDivisionException("Exception type: Floating-point division by zero");
             }
             return (value1 / value2);
         }
