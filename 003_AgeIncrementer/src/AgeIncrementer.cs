@@ -11,8 +11,8 @@ namespace AgeIncrementer
             // int.Parse throws on non-numeric, empty or out-of-range input; null input from closed
             // stdin also throws.
             int ageint = int.Parse(age);
-            string perdiction = "Your age next year will be {0}";
-            Console.WriteLine(perdiction, ageint + 1);
+            string prediction = "Your age next year will be {0}";
+            Console.WriteLine(prediction, ageint + 1);
             // Keeps the console window open until a key is pressed.
             Console.ReadKey();
         }
